@@ -318,7 +318,7 @@ public class CraftingMissions : MonoBehaviour
 			CompleteTicks [13].SetActive (true);
 			Collect20LeafText.text = ("20/20").ToString ();
 		}
-		if (TreasureCratesFound == 14) {
+		if (TreasureCratesFound >= 14) {
 			TreasureCratesFoundText.text = ("14/14").ToString ();
 			CompleteTicks [14].SetActive (true);
 		}
