@@ -49,7 +49,8 @@ namespace UnityEngine
             {
                 if (!coroutines.Contains(c)) continue;
                 if (c.owner.destroyed || !c.owner.gameObject.activeInHierarchy) { coroutines.Remove(c); continue; }
-                if (Time.now >= c.resumeAt) Step(c);
+                // Within 0.1 ms counts as due: float frames of 0.1 s fall short of a 0.3 s wait by a hair.
+                if (Time.now >= c.resumeAt - 1e-4) Step(c);
             }
             inFrame = false;
             FlushDestroyed();
