@@ -33,7 +33,7 @@ public class FurnaceFuelTrigger : MonoBehaviour
 
             GameObject wu = Instantiate(bowdrill);
 
-            UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(bowdrill);
+            UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(wu);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
 
       
