@@ -581,7 +581,7 @@ public class StoneBuildUi : MonoBehaviour
             }
 
         }
-        if (TextControlSelectedPrefab.text == "Selected Prefab :  Marble Foundation")
+        if (TextControlSelectedPrefab.text == "Selected Prefab : Marble Foundation")
         {
             Resources.text = "5 x Rocks";
             foreach (var VARIABLE in BuildItemsImages)
