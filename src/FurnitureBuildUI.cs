@@ -17,12 +17,9 @@ public class FurnitureBuildUI : MonoBehaviour
 
     private void Awake()
     {
-        Placement = FindObjectOfType<EbsPlacement>();
+        Placement = FindObjectOfType(typeof(EbsPlacement)) as EbsPlacement;
 
-        if (Placement != null)
-        {
-            UpdateControls();
-        }
+        UpdateControls();
     }
 
     // Let's access the game informations (Placement) and update the text
@@ -30,11 +27,8 @@ public class FurnitureBuildUI : MonoBehaviour
     {
         if (Placement == null)
         {
-            Placement = FindObjectOfType<EbsPlacement>();
-            if (Placement == null)
-            {
-                return;
-            }
+            Placement = FindObjectOfType(typeof(EbsPlacement)) as EbsPlacement;
+            return;
         }
 
         UpdateControls();
@@ -46,22 +40,16 @@ public class FurnitureBuildUI : MonoBehaviour
     /// </summary>
     private void UpdateControls()
     {
-        if (TextControlSelectedPrefab != null)
+        if (Placement.CurrentPrefab != null)
         {
-            if (Placement.CurrentPrefab != null)
-            {
-                TextControlSelectedPrefab.gameObject.SetActive(true);
-                TextControlSelectedPrefab.text = "Selected Prefab : " + Placement.CurrentPrefab.name;
-            }
-            else
-            {
-                TextControlSelectedPrefab.gameObject.SetActive(false);
-            }
+            TextControlSelectedPrefab.gameObject.SetActive(true);
+            TextControlSelectedPrefab.text = "Selected Prefab : " + Placement.CurrentPrefab.name;
+        }
+        else
+        {
+            TextControlSelectedPrefab.gameObject.SetActive(false);
         }
 
-        if (TextControlMode != null)
-        {
-            TextControlMode.text = "Placement Mode : " + Placement.CurrentMode;
-        }
+        TextControlMode.text = "Placement Mode : " + Placement.CurrentMode;
     }
 }
