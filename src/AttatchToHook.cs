@@ -24,15 +24,7 @@ public class AttatchToHook : MonoBehaviour
     {
         if (Hook == null)
         {
-            GrabHookItemTrigger trigger = FindObjectOfType<GrabHookItemTrigger>();
-            if (trigger != null)
-            {
-                Hook = trigger.Hook;
-            }
-        }
-        if (Hook == null)
-        {
-            return;
+            Hook = FindObjectOfType<GrabHookItemTrigger>().Hook;
         }
 
         transform.position = Hook.transform.position;
