@@ -9,11 +9,13 @@ namespace UnityEngine
     {
         readonly string className;
 
-        public AndroidJavaObject(string className, params object[] args)
+        public AndroidJavaObject(string className, params object[] args) : this(className, true)
         {
-            this.className = className;
             Console.WriteLine("[Android] new " + className + "(" + Join(args) + ")");
         }
+
+        /// <summary>A class, or an object the device already holds: nothing is built.</summary>
+        internal AndroidJavaObject(string className, bool existing) { this.className = className; }
 
         internal static string Join(object[] args)
         {
@@ -34,13 +36,13 @@ namespace UnityEngine
         /// <summary>A static field reads as its own name (a string) or as an object of that name.</summary>
         public T GetStatic<T>(string fieldName)
         {
-            object value = typeof(T) == typeof(AndroidJavaObject) ? new AndroidJavaObject(className + "." + fieldName) : (object)(className + "." + fieldName);
+            object value = typeof(T) == typeof(AndroidJavaObject) ? new AndroidJavaObject(className + "." + fieldName, true) : (object)(className + "." + fieldName);
             return (T)value;
         }
     }
 
     public class AndroidJavaClass : AndroidJavaObject
     {
-        public AndroidJavaClass(string className) : base(className) { }
+        public AndroidJavaClass(string className) : base(className, true) { }
     }
 }
