@@ -22,16 +22,15 @@ namespace UnityEngine
     {
         public Vector3 velocity;
         public Vector3 angularVelocity;
-        public float mass = 1f;
         public bool isKinematic;
         public bool useGravity = true;
 
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
-            if (mode == ForceMode.Impulse) velocity = velocity + force * (1f / mass);
+            if (mode == ForceMode.Impulse) velocity = velocity + force;
         }
 
-        public void AddTorque(Vector3 torque) { angularVelocity = angularVelocity + torque * (1f / mass); }
+        public void AddTorque(Vector3 torque) { angularVelocity = angularVelocity + torque; }
     }
 
     public struct ContactPoint

@@ -31,8 +31,8 @@ namespace UnityEngine
         {
             Input.down.Clear();
             Input.up.Clear();
-            foreach (KeyCode k in pressNext) { Input.down.Add(k); Input.held.Add(k); }
-            foreach (KeyCode k in releaseNext) { Input.up.Add(k); Input.held.Remove(k); }
+            foreach (KeyCode k in pressNext) Input.down.Add(k);
+            foreach (KeyCode k in releaseNext) Input.up.Add(k);
             pressNext.Clear();
             releaseNext.Clear();
             Time.deltaTime = deltaTime * Time.timeScale;
@@ -65,7 +65,6 @@ namespace UnityEngine
             destroyQueue.Clear();
             pressNext.Clear();
             releaseNext.Clear();
-            Input.held.Clear();
             Input.down.Clear();
             Input.up.Clear();
             Time.now = 0;

@@ -112,11 +112,6 @@ namespace UnityEngine
         {
             EngineLoop.StopCoroutine(routine);
         }
-
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine != null) EngineLoop.StopCoroutine(routine.routine);
-        }
     }
 
     public sealed class Coroutine
@@ -127,9 +122,7 @@ namespace UnityEngine
         internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; this.routine = routine; }
     }
 
-    public class YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
@@ -193,13 +186,6 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component, new()
         {
             T c = new T();
-            EngineLoop.Attach(this, c);
-            return c;
-        }
-
-        public Component AddComponent(Type type)
-        {
-            Component c = (Component)Activator.CreateInstance(type, true);
             EngineLoop.Attach(this, c);
             return c;
         }

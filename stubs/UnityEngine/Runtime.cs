@@ -24,13 +24,6 @@ namespace UnityEngine
 
         public static void SetFloat(string key, float value) { values[key] = value; }
 
-        public static string GetString(string key, string defaultValue = "")
-        {
-            return values.TryGetValue(key, out object v) && v is string s ? s : defaultValue;
-        }
-
-        public static void SetString(string key, string value) { values[key] = value; }
-
         public static bool HasKey(string key) { return values.ContainsKey(key); }
 
         public static void DeleteKey(string key) { values.Remove(key); }
@@ -51,15 +44,12 @@ namespace UnityEngine
 
     public static class Input
     {
-        internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
         internal static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
         internal static readonly HashSet<KeyCode> up = new HashSet<KeyCode>();
 
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
 
         public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
-
-        public static bool GetKey(KeyCode key) { return held.Contains(key); }
     }
 
     public enum KeyCode
