@@ -133,22 +133,8 @@ namespace GoogleMobileAds.Api
             }
             loaded = false;
             Debug.Log("[Ads] AdMob rewarded video shown");
-            System.EventHandler<Reward> handlers = OnAdRewarded;
-            if (handlers == null)
-                return;
-            Reward reward = new Reward { Type = "coins", Amount = 1 };
-            foreach (System.EventHandler<Reward> handler in handlers.GetInvocationList())
-            {
-                // A handler whose object was destroyed (an earlier scene) is dropped, not called.
-                Object owner = handler.Target as Object;
-                Component part = owner as Component;
-                if (!(owner is null) && (owner == null || (!(part is null) && part.gameObject == null)))
-                {
-                    OnAdRewarded -= handler;
-                    continue;
-                }
-                handler(this, reward);
-            }
+            if (OnAdRewarded != null)
+                OnAdRewarded(this, new Reward { Type = "coins", Amount = 1 });
         }
     }
 }

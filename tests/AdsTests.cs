@@ -68,6 +68,10 @@ public class AdsTests : World
     public void WatchedRewardVideoAddsFiveHundredSavedCoins()
     {
         PlayerPrefs.SetInt("PLAYER_COINS", 100);
+        ObraNor.RewardCoinsVideo earlier = Add<ObraNor.RewardCoinsVideo>("RewardVideo");
+        earlier.CoinsText = Add<Text>("CoinsText");
+        Run(0.1f);
+        Object.Destroy(earlier.gameObject);
         ObraNor.RewardCoinsVideo reward = Add<ObraNor.RewardCoinsVideo>("RewardVideo");
         reward.CoinsText = Add<Text>("CoinsText");
         Run(0.1f);

@@ -28,6 +28,12 @@ namespace ObraNor
 
         }
 
+        // The rewarded video outlives the scene, so its handler goes with this object.
+        void OnDestroy()
+        {
+            GoogleMobileAds.Api.RewardBasedVideoAd.Instance.OnAdRewarded -= HandleOnAdRewarded;
+        }
+
         public void LoadRewardBasedAd()
         {
 #if UNITY_ANDROID

@@ -187,7 +187,11 @@ namespace UnityEngine
             foreach (Transform child in go.transform.children.ToArray()) DestroyNow(child.owner);
             Transform parent = go.transform._parent;
             if (!(parent is null)) parent.children.Remove(go.transform);
-            foreach (Component c in go.components) c.destroyed = true;
+            foreach (Component c in go.components)
+            {
+                if (c is Behaviour b && b.awoken) Message(b, "OnDestroy");
+                c.destroyed = true;
+            }
             go.destroyed = true;
             objects.Remove(go);
         }
