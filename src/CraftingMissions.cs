@@ -309,12 +309,12 @@ public class CraftingMissions : MonoBehaviour
 		if (BuildBed == 2) {
 			CompleteTicks [11].SetActive (true);
 		}
-		// Bamboo uses ">=" here, so a total past 20 still shows the tick and reads "20/20".
+		// The counters use ">=" here, so a total past the target still shows the tick and the capped label.
 		if (Collect20Bamboo >= 20) {
 			CompleteTicks [12].SetActive (true);
 			Collect20BambooText.text = ("20/20").ToString ();
 		}
-		if (Collect20Leaf == 20) {
+		if (Collect20Leaf >= 20) {
 			CompleteTicks [13].SetActive (true);
 			Collect20LeafText.text = ("20/20").ToString ();
 		}
@@ -364,11 +364,11 @@ public class CraftingMissions : MonoBehaviour
 		if (BuildCeilingLight == 2) {
 			CompleteTicks [28].SetActive (true);
 		}
-		if (Search40TrashCans == 40) {
+		if (Search40TrashCans >= 40) {
 			Search40TrashCansText.text = ("40/40").ToString ();
 			CompleteTicks [29].SetActive (true);
 		}
-		if (Kill50Zombies == 50) {
+		if (Kill50Zombies >= 50) {
 			Kill50ZombiesText.text = ("50/50").ToString ();
 			CompleteTicks [30].SetActive (true);
 		}

@@ -61,6 +61,8 @@ public class MissionsTests : World
         PlayerPrefs.SetInt("KillStag", 2);
         PlayerPrefs.SetInt("Kill50Zombies", 48);
         PlayerPrefs.SetInt("TreasureCratesFound", 13);
+        PlayerPrefs.SetInt("Collect20Leaf", 21);
+        PlayerPrefs.SetInt("Search40TrashCans", 41);
         CraftingMissions m = Missions();
         Run(0.1f);
 
@@ -92,6 +94,8 @@ public class MissionsTests : World
         Assert.True(m.CompleteTicks[14].activeSelf);
         Assert.True(m.CompleteTicks[16].activeSelf);
         Assert.False(m.CompleteTicks[1].activeSelf);
+        Assert.True(m.CompleteTicks[13].activeSelf && m.CompleteTicks[29].activeSelf && m.CompleteTicks[30].activeSelf);
+        Assert.Equal(new[] { "20/20", "40/40", "50/50" }, new[] { m.Collect20LeafText.text, m.Search40TrashCansText.text, m.Kill50ZombiesText.text });
     }
 
     [Fact]
