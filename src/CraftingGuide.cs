@@ -37,8 +37,8 @@ public class CraftingGuide : MonoBehaviour
 
     public void Update()
    {
-      // Going below zero clamps to the first page instead of wrapping to the last.
-      if (currentIndex < 0)
+      // Going below zero clamps to the first page instead of wrapping to the last; index 0 shows it.
+      if (currentIndex <= 0)
        {
 
             currentIndex = 0;
@@ -65,8 +65,6 @@ public class CraftingGuide : MonoBehaviour
             listOfObjects[5].SetActive(false);
         }
 
-        // Index 0 has no branch of its own; it relies on the clamp branches above having shown
-        // page 0, so a page set externally stays as it was.
         if (currentIndex == 1)
         {
             listOfObjects[0].SetActive(false);

@@ -25,5 +25,12 @@ public class CraftingGuideTests : World
         Run(0.1f);
         Assert.Equal(0, guide.currentIndex);
         Assert.True(guide.listOfObjects[0].activeSelf);
+
+        guide.Next();
+        Run(0.1f);
+        guide.Previous();
+        Run(0.1f);
+        Assert.True(guide.listOfObjects[0].activeSelf);
+        Assert.False(guide.listOfObjects[1].activeSelf);
     }
 }
