@@ -276,7 +276,7 @@ public class Shopping : MonoBehaviour
 
     /// <summary>
     /// This counter is raised by one on every pet purchase and saved under "TotallPetsOwned". The
-    /// pet flags and this counter are written here, but they are not read back in Start.
+    /// pet flags are written here but not read back; this counter is read back in Start.
     /// </summary>
     public int TotallPetsOwned;
     public int OwnsPig;
@@ -339,6 +339,7 @@ public class Shopping : MonoBehaviour
         OwnsBoat = PlayerPrefs.GetInt("OwnsBoat");
         OwnsAirplane = PlayerPrefs.GetInt("OwnsAirplane");
         OwnsTruck = PlayerPrefs.GetInt("OwnsTruck");
+        TotallPetsOwned = PlayerPrefs.GetInt("TotallPetsOwned");
 
     }
 
@@ -351,12 +352,12 @@ public class Shopping : MonoBehaviour
         if (GamePaused == true)
         {
             Time.timeScale = 0;
-            AudioListener.pause = false;
+            AudioListener.pause = true;
         }
         if (GamePaused == false)
         {
             Time.timeScale = 1;
-            AudioListener.pause = true;
+            AudioListener.pause = false;
         }
 
 

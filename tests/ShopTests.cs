@@ -72,14 +72,15 @@ public class ShopTests : World
     [Fact]
     public void VehicleAndPetBuysSetTheirFlagsAndThePetSpawnerCountsThePet()
     {
+        PlayerPrefs.SetInt("TotallPetsOwned", 2);
         Shopping shop = Shop(6500);
         shop.buyBoat();
         shop.buyPig();
         Assert.Equal(0, PlayerPrefs.GetInt("PLAYER_COINS"));
         Assert.Equal(1, PlayerPrefs.GetInt("OwnsBoat"));
         Assert.Equal(1, PlayerPrefs.GetInt("OwnsPig"));
-        Assert.Equal(1, PlayerPrefs.GetInt("TotallPetsOwned"));
-        Assert.Equal(1, shop.GetComponent<SpawnCompanion>().TotalAllowedCompanions);
+        Assert.Equal(3, PlayerPrefs.GetInt("TotallPetsOwned"));
+        Assert.Equal(3, shop.GetComponent<SpawnCompanion>().TotalAllowedCompanions);
         Assert.Equal("Thank You / Open Pets Menu To Spawn Your Pet Pig", shop.GivePlayerItemText.text);
     }
 
@@ -116,11 +117,13 @@ public class ShopTests : World
         shop.OpenShopMenu();
         Run(0.1f);
         Assert.Equal(0f, Time.timeScale);
+        Assert.True(AudioListener.pause);
         Assert.False(shop.player.GetComponent<vp_SimpleHUD>().enabled);
         Assert.True(shop.ShopMenu.activeSelf);
         shop.CloseShopMenu();
         Run(0.1f);
         Assert.Equal(1f, Time.timeScale);
+        Assert.False(AudioListener.pause);
         Assert.True(shop.player.GetComponent<vp_SimpleHUD>().enabled);
         Assert.False(shop.ShopMenu.activeSelf);
     }
