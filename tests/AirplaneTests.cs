@@ -55,6 +55,7 @@ public class AirplaneTests : World
     public void OwnedPlaneIsBoardedFuelledFlownUntilEmptyAndLeft()
     {
         Scene();
+        GameObject otherNeedle = Add<FuelNeedle>("OtherGauge").gameObject;
         Run(0.1f);
         Enter(enter, "Player");
         Assert.False(enter.EnterPlaneBtn.activeSelf);
@@ -88,6 +89,7 @@ public class AirplaneTests : World
         Assert.True(plane.GetComponent<AeroplaneController>().isinplane);
         Assert.True(plane.GetComponent<AudioSource>().isPlaying);
         Assert.Equal(447f - 360f, enter.myFuelConvertor.transform.eulerAngles.z, 1);
+        Assert.Equal(0f, otherNeedle.transform.eulerAngles.z);
 
         plane.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 100 / 3.6f);
         Run(10);

@@ -23,8 +23,7 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
             // InverseLerp clamps, so values outside min–max pin the needle at an end. The midpoint
             // gives 447.
             float trans = Mathf.Lerp(minAngle, maxAngle, Mathf.InverseLerp(min, max, speed));
-            // Rotates the static instance, so the last needle to run Start is the one that moves.
-            thisNeedle.transform.eulerAngles = new Vector3(0, 0, trans);
+            transform.eulerAngles = new Vector3(0, 0, trans);
         }
     }
 }
