@@ -18,6 +18,7 @@ public class FurnitureBuildUI : MonoBehaviour
     private void Awake()
     {
         Placement = FindObjectOfType(typeof(EbsPlacement)) as EbsPlacement;
+        if (Placement == null) return;
 
         UpdateControls();
     }

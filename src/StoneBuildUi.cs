@@ -35,9 +35,10 @@ public class StoneBuildUi : MonoBehaviour
 
     private void Awake()
     {
-        // UpdateControls runs straight after this lookup and reads Placement, so an EbsPlacement
-        // must already exist in the scene when this object awakes.
+        // UpdateControls runs straight after this lookup and reads Placement; without an
+        // EbsPlacement in the scene yet, the labels wait for LetsUpdate.
         Placement = FindObjectOfType(typeof(EbsPlacement)) as EbsPlacement;
+        if (Placement == null) return;
 
         UpdateControls();
         UpdateInformations();

@@ -35,9 +35,10 @@ public class SurvivaBuildUI : MonoBehaviour
 
     private void Awake()
     {
-        // UpdateControls reads Placement right after this, so an EbsPlacement must be present in
-        // the scene at Awake.
+        // UpdateControls reads Placement right after this; without an EbsPlacement in the scene
+        // yet, the labels wait for LetsUpdate.
         Placement = FindObjectOfType(typeof(EbsPlacement)) as EbsPlacement;
+        if (Placement == null) return;
 
         UpdateControls();
         UpdateInformations();

@@ -36,12 +36,13 @@ public class WoodBuildUI : MonoBehaviour {
 		private EbsPlacement Placement;
 
 		/// <summary>
-		/// UpdateControls reads Placement with no null check, so an EbsPlacement must already exist
-		/// in the scene when this component wakes.
+		/// UpdateControls reads Placement, so without an EbsPlacement in the scene yet the labels
+		/// wait for LetsUpdate.
 		/// </summary>
 		private void Awake()
         {
 			Placement = FindObjectOfType<EbsPlacement>();
+			if (Placement == null) return;
 			UpdateControls();
 			UpdateInformations();
 		}

@@ -64,7 +64,10 @@ public class BuildingTests : World
     {
         Scene("Wood Wall", "Wood Foundation", "Log Wall");
         WoodBuildUI ui = Ui<WoodBuildUI>(placer.SelectedPrefab);
+        GameObject message = GameObject.FindWithTag("messagetext");
+        message.SetActive(false);
         Run(0.1f);
+        message.SetActive(true);
 
         Release(KeyCode.E);
         Assert.Equal(EbsModeEnum.Placement, placer.CurrentMode);
@@ -102,6 +105,20 @@ public class BuildingTests : World
         Assert.Equal("", GameObject.FindWithTag("messagetext").GetComponent<Text>().text);
         Release(KeyCode.F);
         Assert.Single(placer.PlacedPieces);
+    }
+
+    [Fact]
+    public void PanelsWokenBeforeThePlacerFillTheirLabelsOnceItExists()
+    {
+        StoneBuildUi stone = Ui<StoneBuildUi>(Add<Text>("label"));
+        Ui<WoodBuildUI>(Add<Text>("label"));
+        Ui<SurvivaBuildUI>(Add<Text>("label"));
+        Ui<FurnitureBuildUI>(Add<Text>("label"));
+        Scene("Marble Foundation");
+        Run(0.1f);
+        stone.LetsUpdate();
+        stone.LetsUpdate();
+        Assert.Equal("5 x Rocks", stone.Resources.text);
     }
 
     [Fact]

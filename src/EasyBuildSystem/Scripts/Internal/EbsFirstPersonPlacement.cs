@@ -35,7 +35,7 @@ namespace EasyBuildSystem.Scripts.Internal
 		public bool UseCreativeMode = true;
         GameObject UltimateInventoryPro;
         /// <summary>
-        /// Set in Start and replaced by each cancelthis or cancelpreviews call.
+        /// Set in Start and replaced by each cancel key release, cancelthis or cancelpreviews call.
         /// </summary>
         GameObject msgText;
         string ItemName = "Not Enough Building Recources";
@@ -72,9 +72,7 @@ namespace EasyBuildSystem.Scripts.Internal
             // this tag at Start, every placement branch whose label matches throws when it reaches
             // GetComponent.
             UltimateInventoryPro = GameObject.FindWithTag("UltimateInv");
-            // Found once here, and FindWithTag only sees active objects. The cancel key writes
-            // through this reference before cancelthis refreshes it, so a null here makes the
-            // first cancel throw unless cancelthis or cancelpreviews has run before.
+            // FindWithTag only sees active objects; each cancel looks the message up again.
             msgText = GameObject.FindWithTag("messagetext");
         }
         /// <summary>
@@ -2026,9 +2024,9 @@ namespace EasyBuildSystem.Scripts.Internal
             if (CF2Input.GetKeyUp(CancelActionKey))
             {
                 ChangeMode(EbsModeEnum.None);
-                // Uses whatever msgText holds from Start or from the last cancelthis or
-                // cancelpreviews call. cancelthis looks it up again only after this write, so the
-                // tagged message object has to be found at least once before the first cancel.
+                // Looked up again here, as in cancelthis, so a message object that was inactive at
+                // Start or has since been replaced is found.
+                msgText = GameObject.FindWithTag("messagetext");
                 msgText.GetComponent<Text>().text = noname;
                 // Also clears both previews. The mode is set to None again inside, so calling this
                 // on its own from UI ends in the same state.
