@@ -446,6 +446,8 @@ public class Furnace : MonoBehaviour
 
     public void PutoutFurnace()
     {
+        // The bow drill is taken out too, or Update lights a full furnace again on the next frame.
+        bdrill = false;
         Turnofffunace = false;
     }
 

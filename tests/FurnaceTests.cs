@@ -117,6 +117,13 @@ public class FurnaceTests : World
         Assert.Equal(1, inventory.CountItem(0));
         Assert.True(bowdrill.activeSelf);
         Assert.Equal(0, Spawned("BowDrill"));
+
+        for (int i = 0; i < 5; i++) Log(f);
+        Run(0.1f);
+        Assert.True(f.furnacelit);
+        f.PutoutFurnace();
+        Run(0.1f);
+        Assert.False(f.furnacelit);
     }
 
     [Fact]
