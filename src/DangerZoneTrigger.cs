@@ -54,9 +54,8 @@ public class DangerZoneTrigger : MonoBehaviour {
         foreach (GameObject p2 in Plane2)
         {
 			p2.SetActive(true);
-            // This is set inside the loop, so with an empty Plane2 DangerZone is never set.
-            Uni.GetComponent<UniStormTimeEventExample_Mobile>().DangerZone = true;
 		}
+        Uni.GetComponent<UniStormTimeEventExample_Mobile>().DangerZone = true;
        
 
 
@@ -67,10 +66,8 @@ public class DangerZoneTrigger : MonoBehaviour {
 		foreach (GameObject p2 in Plane2)
 		{
 			p2.SetActive(false);
-            // This is cleared inside the loop as well, so an empty Plane2 leaves DangerZone
-            // unchanged.
-            Uni.GetComponent<UniStormTimeEventExample_Mobile>().DangerZone = false;
 		}
+        Uni.GetComponent<UniStormTimeEventExample_Mobile>().DangerZone = false;
 
 		foreach (GameObject p1 in Plane1)
 		{

@@ -24,9 +24,7 @@ public class DoorTrigger : MonoBehaviour {
     {
         if (other.tag == "Player")
         {
-            // This sets insideTrigger to true on exit as well, so the flag does not reflect
-            // whether the player is inside.
-            insideTrigger = true;
+            insideTrigger = false;
             shutdoor();
         }
     }

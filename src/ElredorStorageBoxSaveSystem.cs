@@ -1979,7 +1979,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
         {
             FireTorch = FireTorch - 1;
             PlayerPrefs.SetInt("FireTorch", FireTorch);
-            Pickaxe = PlayerPrefs.GetInt("Pickaxe");
+            FireTorch = PlayerPrefs.GetInt("FireTorch");
             FAFireTorch.text = FireTorch.ToString();
             GameObject Item = (GameObject)Instantiate(ItemList[43], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);

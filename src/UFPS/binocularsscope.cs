@@ -63,11 +63,9 @@ namespace UFPS {
                     foreach (GameObject go in stufftodisable)
                     {
                         go.SetActive(false);
-                        // Set inside the loop, so an empty stufftodisable array leaves the
-                        // crosshair enabled while zoomed.
-                        AdvancedPlayerMobile.GetComponent<vp_SimpleCrosshair>().enabled = false;
 
                     }
+                    AdvancedPlayerMobile.GetComponent<vp_SimpleCrosshair>().enabled = false;
 
 
                 }

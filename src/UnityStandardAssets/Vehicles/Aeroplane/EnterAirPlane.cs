@@ -298,10 +298,8 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
 			foreach (GameObject tod in stufftodisable)
 			{
 				tod.SetActive(true);
-                // Input is enabled inside the loop, so if stufftodisable is empty, the player's
-                // input stays off after exiting.
-                AdvancedPlayerMobile.GetComponent<UFPSControlFreak2Input>().enabled = true;
 				}
+            AdvancedPlayerMobile.GetComponent<UFPSControlFreak2Input>().enabled = true;
         }
     }
 }
