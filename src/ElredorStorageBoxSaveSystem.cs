@@ -978,7 +978,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             // This is the only Take that instantiates without the player's position and rotation,
             // so the item appears at the prefab's own transform. It also does not depend on the
             // player reference.
-            GameObject Item = (GameObject)Instantiate(ItemList[0]);
+            GameObject Item = Instantiate(ItemList[0]);
             // The new instance goes straight to the inventory's PickupItem. The refresh on the
             // next line redraws the inventory UI with it.
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
@@ -1013,7 +1013,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             FAGreenApple.text = GreenApple.ToString();
             // From here on, taken items spawn at the player's position and rotation. That needs
             // the player found in Start.
-            GameObject Item = (GameObject)Instantiate(ItemList[4], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[4], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1044,7 +1044,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("RawMeat", RawMeat);
             RawMeat = PlayerPrefs.GetInt("RawMeat");
             FARawMeat.text = RawMeat.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[10], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[10], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1074,7 +1074,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("CookedMeat", CookedMeat);
             CookedMeat = PlayerPrefs.GetInt("CookedMeat");
             FACookedMeat.text = CookedMeat.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[8], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[8], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1104,7 +1104,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("RawFish", RawFish);
             RawFish = PlayerPrefs.GetInt("RawFish");
             FARawFish.text = RawFish.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[11], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[11], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1134,7 +1134,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("CookedFish", CookedFish);
             CookedFish = PlayerPrefs.GetInt("CookedFish");
             FACookedFish.text = CookedFish.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[9], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[9], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1164,7 +1164,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("DogFood", DogFood);
             DogFood = PlayerPrefs.GetInt("DogFood");
             FADogFood.text = DogFood.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[5], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[5], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1194,7 +1194,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Banana", Banana);
             Banana = PlayerPrefs.GetInt("Banana");
             FABanana.text = Banana.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[7], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[7], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1224,7 +1224,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("FizzyLoca", FizzyLoca);
             FizzyLoca = PlayerPrefs.GetInt("FizzyLoca");
             FAFizzyLoca.text = FizzyLoca.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[3], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[3], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
 
@@ -1254,7 +1254,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("TunaFish", TunaFish);
             TunaFish = PlayerPrefs.GetInt("TunaFish");
             FATunaFish.text = TunaFish.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[6], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[6], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1288,7 +1288,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             FAEmptybottle.text = Emptybottle.ToString();
             // Empty bottle uses icon slot 10 but prefab ItemList[1]. The two index series differ
             // for almost every item.
-            GameObject Item = (GameObject)Instantiate(ItemList[1], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[1], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1318,7 +1318,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Clatywater", Clatywater);
             Clatywater = PlayerPrefs.GetInt("Clatywater");
             FAClatywater.text = Clatywater.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[2], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[2], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1348,7 +1348,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Medkit", Medkit);
             Medkit = PlayerPrefs.GetInt("Medkit");
             FAMedkit.text = Medkit.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[18], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[18], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1378,7 +1378,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Cloth", Cloth);
             Cloth = PlayerPrefs.GetInt("Cloth");
             FACloth.text = Cloth.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[13], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[13], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1408,7 +1408,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Biofuels", Biofuels);
             Biofuels = PlayerPrefs.GetInt("Biofuels");
             FABiofuels.text = Biofuels.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[16], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[16], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1438,7 +1438,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Sticktrap", Sticktrap);
             Sticktrap = PlayerPrefs.GetInt("Sticktrap");
             FASticktrap.text = Sticktrap.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[19], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[19], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1468,7 +1468,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Greenleafs", Greenleafs);
             Greenleafs = PlayerPrefs.GetInt("Greenleafs");
             FAGreenleafs.text = Greenleafs.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[15], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[15], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1498,7 +1498,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Sanimalfat", Sanimalfat);
             Sanimalfat = PlayerPrefs.GetInt("Sanimalfat");
             FASanimalfat.text = Sanimalfat.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[17], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[17], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1528,7 +1528,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Splank", Splank);
             Splank = PlayerPrefs.GetInt("Splank");
             FASplank.text = Splank.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[14], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[14], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1558,7 +1558,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Slog", Slog);
             Slog = PlayerPrefs.GetInt("Slog");
             FASlog.text = Slog.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[12], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[12], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1588,7 +1588,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Spot", Spot);
             Spot = PlayerPrefs.GetInt("Spot");
             FASpot.text = Spot.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[20], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[20], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1618,7 +1618,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Sbowdrill", Sbowdrill);
             Sbowdrill = PlayerPrefs.GetInt("Sbowdrill");
             FASbowdrillog.text = Sbowdrill.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[21], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[21], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1650,7 +1650,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             FAScharcoal.text = Scharcoal.ToString();
             // Charcoal spawns ItemList[36], which is far from its icon slot 22. Check allItems
             // before reordering it.
-            GameObject Item = (GameObject)Instantiate(ItemList[36], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[36], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1680,7 +1680,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Ssulfersack", Ssulfersack);
             Ssulfersack = PlayerPrefs.GetInt("Ssulfersack");
             FASsulfersack.text = Ssulfersack.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[22], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[22], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1710,7 +1710,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Sgunpowdersack", Sgunpowdersack);
             Sgunpowdersack = PlayerPrefs.GetInt("Sgunpowdersack");
             FASgunpowdersack.text = Sgunpowdersack.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[23], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[23], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1740,7 +1740,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("MinedRock", MinedRock);
             MinedRock = PlayerPrefs.GetInt("MinedRock");
             FAMinedRock.text = MinedRock.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[33], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[33], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1770,7 +1770,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("SulferOre", SulferOre);
             SulferOre = PlayerPrefs.GetInt("SulferOre");
             FASulferOre.text = SulferOre.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[34], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[34], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1800,7 +1800,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("MetalOre", MetalOre);
             MetalOre = PlayerPrefs.GetInt("MetalOre");
             FAMetalOre.text = MetalOre.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[35], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[35], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1830,7 +1830,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Metal", Metal);
             Metal = PlayerPrefs.GetInt("Metal");
             FAMetal.text = Metal.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[37], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[37], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1860,7 +1860,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("MetalAxe", MetalAxe);
             MetalAxe = PlayerPrefs.GetInt("MetalAxe");
             FAMetalAxe.text = MetalAxe.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[38], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[38], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1890,7 +1890,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("StoneHatchet", StoneHatchet);
             StoneHatchet = PlayerPrefs.GetInt("StoneHatchet");
             FAStoneHatchet.text = StoneHatchet.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[40], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[40], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1920,7 +1920,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Machete", Machete);
             Machete = PlayerPrefs.GetInt("Machete");
             FAMachete.text = Machete.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[41], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[41], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1950,7 +1950,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Pickaxe", Pickaxe);
             Pickaxe = PlayerPrefs.GetInt("Pickaxe");
             FAPickaxe.text = Pickaxe.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[42], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[42], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -1981,7 +1981,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("FireTorch", FireTorch);
             FireTorch = PlayerPrefs.GetInt("FireTorch");
             FAFireTorch.text = FireTorch.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[43], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[43], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2012,7 +2012,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Hammer", Hammer);
             Hammer = PlayerPrefs.GetInt("Hammer");
             FAHammer.text = Hammer.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[44], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[44], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2042,7 +2042,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("FishingRod", FishingRod);
             FishingRod = PlayerPrefs.GetInt("FishingRod");
             FAFishingRod.text = FishingRod.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[45], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[45], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2076,7 +2076,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("woodclub", woodclub);
             woodclub = PlayerPrefs.GetInt("woodclub");
             FaWoodclub.text = woodclub.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[46], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[46], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2107,7 +2107,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("woodspikedclub", woodspikedclub);
             woodspikedclub = PlayerPrefs.GetInt("woodspikedclub");
             Fawoodspikedclub.text = woodspikedclub.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[47], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[47], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2137,7 +2137,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("woodbow", woodbow);
             woodbow = PlayerPrefs.GetInt("woodbow");
             Fawoodbow.text = woodbow.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[52], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[52], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2167,7 +2167,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("woodspear", woodspear);
             woodspear = PlayerPrefs.GetInt("woodspear");
             Fawoodspear.text = woodspear.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[54], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[54], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2197,7 +2197,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("crossbow", crossbow);
             crossbow = PlayerPrefs.GetInt("crossbow");
             Facrossbow.text = crossbow.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[53], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[53], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2227,7 +2227,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("sniperrifle", sniperrifle);
             sniperrifle = PlayerPrefs.GetInt("sniperrifle");
             Fasniperifle.text = sniperrifle.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[39], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[39], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2257,7 +2257,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("pistol", pistol);
             pistol = PlayerPrefs.GetInt("pistol");
             Fapistol.text = pistol.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[48], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[48], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2287,7 +2287,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("smg", smg);
             smg = PlayerPrefs.GetInt("smg");
             Fasmg.text = smg.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[49], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[49], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2317,7 +2317,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("shotgun", shotgun);
             shotgun = PlayerPrefs.GetInt("shotgun");
             Fashotgun.text = shotgun.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[50], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[50], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2347,7 +2347,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("revolver", revolver);
             revolver = PlayerPrefs.GetInt("revolver");
             Farevolver.text = revolver.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[51], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[51], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2380,7 +2380,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             Fabbomb.text = bbomb.ToString();
             // The bbomb, grenade and c4 prefabs come from indices 28, 27 and 30, below the weapon
             // block used by the guns.
-            GameObject Item = (GameObject)Instantiate(ItemList[28], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[28], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2410,7 +2410,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("grenade", grenade);
             grenade = PlayerPrefs.GetInt("grenade");
             Fagrenade.text = grenade.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[27], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[27], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2440,7 +2440,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("c4", c4);
             c4 = PlayerPrefs.GetInt("c4");
             Fac4.text = c4.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[30], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[30], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2472,7 +2472,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             ammoFawoodbow.text = ammowoodbow.ToString();
             // Ammo icons occupy slots 49 to 55. Their prefabs come from mixed indices: 57, 58, 24,
             // 26, 55, 25 and 56.
-            GameObject Item = (GameObject)Instantiate(ItemList[57], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[57], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2502,7 +2502,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("ammocrossbow", ammocrossbow);
             ammocrossbow = PlayerPrefs.GetInt("ammocrossbow");
             ammoFacrossbow.text = ammocrossbow.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[58], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[58], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2532,7 +2532,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("ammosniperrifle", ammosniperrifle);
             ammosniperrifle = PlayerPrefs.GetInt("ammosniperrifle");
             ammoFasniperifle.text = ammosniperrifle.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[24], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[24], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2562,7 +2562,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("ammopistol", ammopistol);
             ammopistol = PlayerPrefs.GetInt("ammopistol");
             ammoFapistol.text = ammopistol.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[26], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[26], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2592,7 +2592,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("ammosmg", ammosmg);
             ammosmg = PlayerPrefs.GetInt("ammosmg");
             ammoFasmg.text = ammosmg.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[55], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[55], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2622,7 +2622,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("ammoshotgun", ammoshotgun);
             ammoshotgun = PlayerPrefs.GetInt("ammoshotgun");
             ammoFashotgun.text = ammoshotgun.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[25], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[25], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2652,7 +2652,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("ammorevolver", ammorevolver);
             ammorevolver = PlayerPrefs.GetInt("ammorevolver");
             ammoFarevolver.text = ammorevolver.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[56], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[56], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2684,7 +2684,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Sglassbottle", Sglassbottle);
             Sglassbottle = PlayerPrefs.GetInt("Sglassbottle");
             FASglassbottle.text = Sglassbottle.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[29], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[29], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2714,7 +2714,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("SawBladeAxe", SawBladeAxe);
             SawBladeAxe = PlayerPrefs.GetInt("SawBladeAxe");
             FASawBladeAxe.text = SawBladeAxe.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[59], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[59], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2744,7 +2744,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("Lantern", Lantern);
             Lantern = PlayerPrefs.GetInt("Lantern");
             FALantern.text = Lantern.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[60], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[60], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2776,7 +2776,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             PlayerPrefs.SetInt("aAsaultRifle", aAsaultRifle);
             aAsaultRifle = PlayerPrefs.GetInt("aAsaultRifle");
             FaAsaultRifle.text = aAsaultRifle.ToString();
-            GameObject Item = (GameObject)Instantiate(ItemList[61], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[61], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2809,7 +2809,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             ammoFassault.text = ammoassault.ToString();
             // Assault rifle ammo spawns ItemList[62], so allItems needs at least 63 entries for
             // this to work.
-            GameObject Item = (GameObject)Instantiate(ItemList[62], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[62], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
@@ -2843,7 +2843,7 @@ public class ElredorStorageBoxSaveSystem : MonoBehaviour
             FASbamboo.text = Sbamboo.ToString();
             // Bamboo spawns ItemList[64], the highest prefab index used here. allItems needs at
             // least 65 entries or this Take throws.
-            GameObject Item = (GameObject)Instantiate(ItemList[64], player.transform.position, player.transform.rotation);
+            GameObject Item = Instantiate(ItemList[64], player.transform.position, player.transform.rotation);
             UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(Item);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
         }
