@@ -33,7 +33,7 @@ public class GivePlayerResourceAndMsg : MonoBehaviour
             var LogObject = Instantiate(log);
             inventory.GetComponent<UI_Inventory>().PickupItem(LogObject);
 
-            var LogMsg = Instantiate(msg[0]);
+            Instantiate(msg[0]);
         }
 
 
@@ -43,7 +43,7 @@ public class GivePlayerResourceAndMsg : MonoBehaviour
             var LogObject = Instantiate(log);
             inventory.GetComponent<UI_Inventory>().PickupItem(LogObject);
 
-            var LogMsg = Instantiate(msg[0]);
+            Instantiate(msg[0]);
         }
 
 
@@ -52,22 +52,22 @@ public class GivePlayerResourceAndMsg : MonoBehaviour
             var LogObject = Instantiate(log);
             inventory.GetComponent<UI_Inventory>().PickupItem(LogObject);
 
-            var LogMsg = Instantiate(msg[0]);
+            Instantiate(msg[0]);
         }
 
 
         if (MaxHealth == 100)
         {
            
-            var LogObject2 = Instantiate(log);
-            inventory.GetComponent<UI_Inventory>().PickupItem(LogObject2);
+            var LogObject = Instantiate(log);
+            inventory.GetComponent<UI_Inventory>().PickupItem(LogObject);
 
-            var LogMsg = Instantiate(msg[0]);
+            Instantiate(msg[0]);
 
             var leafObject = Instantiate(leaf);
             inventory.GetComponent<UI_Inventory>().PickupItem(leafObject);
 
-            var leafmsg = Instantiate(msg[1]);
+            Instantiate(msg[1]);
         }
 
         if (MaxHealth == 0)
@@ -77,12 +77,12 @@ public class GivePlayerResourceAndMsg : MonoBehaviour
             var LogObject = Instantiate(log);
             inventory.GetComponent<UI_Inventory>().PickupItem(LogObject);
 
-            var LogMsg = Instantiate(msg[0]);
+            Instantiate(msg[0]);
 
             var leafObject = Instantiate(leaf);
             inventory.GetComponent<UI_Inventory>().PickupItem(leafObject);
 
-            var leafHP = Instantiate(msg[1]);
+            Instantiate(msg[1]);
         }
 
     }

@@ -22,8 +22,6 @@ public class Shopping : MonoBehaviour
     /// </summary>
     public int adwatched;
 
-    bool finishAd;
-
     [Space(5)]
     [Space(10)]
 
@@ -758,8 +756,7 @@ public class Shopping : MonoBehaviour
             CashSound.GetComponent<AudioSource>().Play();
             OwnsGoat = 1;
             PlayerPrefs.SetInt("OwnsGoat", OwnsGoat);
-            // The += +1 form adds exactly one, the same as += 1.
-            TotallPetsOwned += +1;
+            TotallPetsOwned += 1;
             PlayerPrefs.SetInt("TotallPetsOwned", TotallPetsOwned);
 
             GameCanvas.GetComponent<SpawnCompanion>().PetsCheck();

@@ -24,8 +24,7 @@ public class StickyGrenade : MonoBehaviour
     /// </summary>
     void Start()
     {
-        var arrayLenght = m_Handler.DeathSpawnObjects.Length;
-        if (arrayLenght > 0)
+        if (m_Handler.DeathSpawnObjects.Length > 0)
             ExplosionPrefab = GetComponent<vp_DamageHandler>().DeathSpawnObjects[0];
     }
 
@@ -62,7 +61,7 @@ public class StickyGrenade : MonoBehaviour
             c4.transform.parent = col.transform;
             // Converts the first contact point into the hit object's local space so the grenade
             // sits where it struck.
-            transform.localPosition = col.transform.InverseTransformPoint(col.contacts[0].point); ;
+            transform.localPosition = col.transform.InverseTransformPoint(col.contacts[0].point);
             transform.localScale += new Vector3(1.0f, 1.0f, 1.0f);
         }
 

@@ -7,7 +7,6 @@ namespace ObraNor
         public const string COINS = "PLAYER_COINS";
         public int Coins;
         public UnityEngine.UI.Text CoinsText;
-        bool finishAd;
         public GameObject CashSound;
         public GameObject Money;
         public int playerwatchedad;
@@ -57,8 +56,6 @@ namespace ObraNor
 
         public void HandleOnAdRewarded(object sender, GoogleMobileAds.Api.Reward args)
         {
-            string type = args.Type;
-            double amount = args.Amount;
             rewardcoin();
         }
 
