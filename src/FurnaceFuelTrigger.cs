@@ -31,9 +31,9 @@ public class FurnaceFuelTrigger : MonoBehaviour
             // Reparents the dropped drill under Binit rather than destroying it.
             other.transform.parent = (Binit.transform);
 
-            GameObject wu = Instantiate(bowdrill);
+            GameObject BowDrillItem = Instantiate(bowdrill);
 
-            UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(wu);
+            UltimateInventoryPro.GetComponent<UI_Inventory>().PickupItem(BowDrillItem);
             UltimateInventoryPro.GetComponent<UI_Inventory>().UpdateInventoryUI();
 
       

@@ -33,14 +33,14 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
 		/// After 2 seconds the explosion is unparented so it survives the plane being deactivated,
 		/// then the plane and fuel objects are hidden.
 		/// </summary>
-		IEnumerator playerinputon()
+		IEnumerator blowupafterdelay()
 		{
 			yield return new WaitForSeconds(2f);
             Explosion.transform.parent = null;
             Explosion.SetActive(true);
             Airplane.SetActive(false);
             AirPlaneFuel.SetActive(false);
-			StopCoroutine(playerinputon());
+			StopCoroutine(blowupafterdelay());
 		}
 
 		public void blowup(){
@@ -48,7 +48,7 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
             // ejects the player before the delayed explosion.
             if (player.transform.parent == Airplane.transform){
                 Exit.GetComponent<EnterAirPlane>().ExitPlane();
-                StartCoroutine(playerinputon());
+                StartCoroutine(blowupafterdelay());
             }
            
         }
