@@ -86,9 +86,9 @@ public class StoneBuildUi : MonoBehaviour
             Resources.text = "5 x Rocks";
             // Each pass hides one entry and re-shows the selected one, so after the loop only
             // index 0 is visible. With an empty array the body never runs and nothing is shown.
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[0].SetActive(true);
             }
 
@@ -98,9 +98,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Stone Pillar")
         {
             Resources.text = "2 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[1].SetActive(true);
             }
 
@@ -109,9 +109,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[2].SetActive(true);
             }
 
@@ -119,9 +119,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Stone DoorWay")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[3].SetActive(true);
             }
 
@@ -129,9 +129,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Stone Floor")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[4].SetActive(true);
             }
 
@@ -139,9 +139,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Stone Window")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[5].SetActive(true);
             }
 
@@ -150,9 +150,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[6].SetActive(true);
             }
 
@@ -160,9 +160,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Brick1 Wall")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[7].SetActive(true);
             }
 
@@ -170,9 +170,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Brick1 Window")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[8].SetActive(true);
             }
 
@@ -181,9 +181,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[9].SetActive(true);
             }
 
@@ -191,9 +191,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Brick2 Wall")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[10].SetActive(true);
             }
 
@@ -201,9 +201,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Brick2 DoorWay")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[11].SetActive(true);
             }
 
@@ -212,9 +212,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[12].SetActive(true);
             }
 
@@ -222,9 +222,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Round Stone Wall")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[13].SetActive(true);
             }
 
@@ -232,9 +232,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Round Stone Window")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[14].SetActive(true);
             }
 
@@ -243,9 +243,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[15].SetActive(true);
             }
 
@@ -253,9 +253,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Round Brick2 Wall")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[16].SetActive(true);
             }
 
@@ -263,9 +263,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Round Brick2 DoorWay")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[17].SetActive(true);
             }
 
@@ -274,9 +274,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[18].SetActive(true);
             }
 
@@ -284,9 +284,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Pattern Brick1 Window")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[19].SetActive(true);
             }
 
@@ -294,9 +294,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Pattern Brick1 DoorWay")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[20].SetActive(true);
             }
 
@@ -305,9 +305,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[21].SetActive(true);
             }
 
@@ -315,9 +315,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Pattern Brick2 Window")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[22].SetActive(true);
             }
 
@@ -325,9 +325,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Pattern Brick2 Wall")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[23].SetActive(true);
             }
 
@@ -336,9 +336,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[24].SetActive(true);
             }
 
@@ -346,9 +346,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Pattern Brick3 Window")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[25].SetActive(true);
             }
 
@@ -356,9 +356,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Pattern Brick3 DoorWay")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[26].SetActive(true);
             }
 
@@ -367,9 +367,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[27].SetActive(true);
             }
 
@@ -377,9 +377,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Pattern Brick4 Window")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[28].SetActive(true);
             }
 
@@ -387,9 +387,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Pattern Brick4 Wall")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[29].SetActive(true);
             }
 
@@ -398,9 +398,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "5 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[30].SetActive(true);
             }
 
@@ -408,9 +408,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Concrete Floor")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[31].SetActive(true);
             }
 
@@ -419,9 +419,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Metal Door")
         {
             Resources.text = "10 x Metal";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[32].SetActive(true);
             }
 
@@ -430,9 +430,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[33].SetActive(true);
             }
 
@@ -440,9 +440,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Brick Facade Pillar")
         {
             Resources.text = "2 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[34].SetActive(true);
             }
 
@@ -450,9 +450,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Brick Facade Wall")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[35].SetActive(true);
             }
 
@@ -461,9 +461,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[36].SetActive(true);
             }
 
@@ -471,9 +471,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Brick Mixed DoorWay")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[37].SetActive(true);
             }
 
@@ -481,9 +481,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Brick Mixed Pillar")
         {
             Resources.text = "2 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[38].SetActive(true);
             }
 
@@ -492,9 +492,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[39].SetActive(true);
             }
 
@@ -502,9 +502,9 @@ public class StoneBuildUi : MonoBehaviour
         else if (TextControlSelectedPrefab.text == "Selected Prefab : Brick Mixed Window")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[40].SetActive(true);
             }
 
@@ -513,9 +513,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[41].SetActive(true);
             }
 
@@ -523,9 +523,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Red Brick Pillar")
         {
             Resources.text = "2 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[42].SetActive(true);
             }
 
@@ -533,9 +533,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Red Brick Wall")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[43].SetActive(true);
             }
 
@@ -544,9 +544,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[44].SetActive(true);
             }
 
@@ -554,9 +554,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Blue White Tiled Floor")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[45].SetActive(true);
             }
 
@@ -564,9 +564,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Checkered Floor")
         {
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[46].SetActive(true);
             }
 
@@ -575,9 +575,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "3 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[47].SetActive(true);
             }
 
@@ -585,9 +585,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : Marble Foundation")
         {
             Resources.text = "5 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[48].SetActive(true);
             }
 
@@ -595,9 +595,9 @@ public class StoneBuildUi : MonoBehaviour
         if (TextControlSelectedPrefab.text == "Selected Prefab : External Base Brick Wall")
         {
             Resources.text = "5 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[49].SetActive(true);
             }
 
@@ -606,9 +606,9 @@ public class StoneBuildUi : MonoBehaviour
         {
 
             Resources.text = "2 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[50].SetActive(true);
             }
 

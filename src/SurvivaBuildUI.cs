@@ -83,9 +83,9 @@ public class SurvivaBuildUI : MonoBehaviour
 
             Resources.text = "2 x Wood Logs";
             // Ends with only index 0 active. An empty array leaves every image untouched.
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[0].SetActive(true);
             }
 
@@ -94,9 +94,9 @@ public class SurvivaBuildUI : MonoBehaviour
         {
             
             Resources.text = "5 x Long Leaf";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false); 
+                itemImage.SetActive(false); 
                 BuildItemsImages[1].SetActive(true);
             }
 
@@ -105,9 +105,9 @@ public class SurvivaBuildUI : MonoBehaviour
         {
 
             Resources.text = "10 x Cloth";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[2].SetActive(true);
             }
 
@@ -116,9 +116,9 @@ public class SurvivaBuildUI : MonoBehaviour
         {
             
             Resources.text = "20 x Cloth";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[3].SetActive(true);
             }
 
@@ -127,9 +127,9 @@ public class SurvivaBuildUI : MonoBehaviour
         {
 
             Resources.text = "10 x Wood Planks, 1 x Cloth";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[4].SetActive(true);
             }
 
@@ -138,9 +138,9 @@ public class SurvivaBuildUI : MonoBehaviour
         {
 
             Resources.text = "10 x Wood Planks, 1 x Cloth";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[5].SetActive(true);
             }
 
@@ -149,9 +149,9 @@ public class SurvivaBuildUI : MonoBehaviour
         {
 
             Resources.text = "20 x Rocks";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[6].SetActive(true);
             }
 
@@ -160,9 +160,9 @@ public class SurvivaBuildUI : MonoBehaviour
         {
 
             Resources.text = "20 x Wood Plank";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[7].SetActive(true);
             }
 
@@ -171,9 +171,9 @@ public class SurvivaBuildUI : MonoBehaviour
         {
 
             Resources.text = "5 x Wood Log, 5 x Wood Planks, 5 x Cloth";
-            foreach (var VARIABLE in BuildItemsImages)
+            foreach (var itemImage in BuildItemsImages)
             {
-                VARIABLE.SetActive(false);
+                itemImage.SetActive(false);
                 BuildItemsImages[8].SetActive(true);
             }
 

@@ -90,54 +90,54 @@ public class WoodBuildUI : MonoBehaviour {
 			Resources.text = "5 x Wood Logs";
 			// Every icon is hidden and the chosen one shown again on each pass, so after the loop
 			// only the chosen icon is active. The same pattern repeats in every branch.
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[0].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Log Pillar")
 		{
 			Resources.text = "1 x Wood Log";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[1].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Log DoorWay")
 		{
 			Resources.text = "3 x Wood Logs";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[2].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Log Foundation")
 		{
 			Resources.text = "5 x Wood Logs";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[3].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Log Window")
 		{
 			Resources.text = "3 x Wood Logs";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[4].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Log Floor Roof")
 		{
 			Resources.text = "4 x Wood Logs";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[5].SetActive(true);
 				}
 		}
@@ -145,72 +145,72 @@ public class WoodBuildUI : MonoBehaviour {
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Foundation")
 		{
 			Resources.text = "5 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[6].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Pillar")
 		{
 			Resources.text = "1 x Wood Log";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[7].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Wall")
 		{
 			Resources.text = "3 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[8].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Window")
 		{
 			Resources.text = "2 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[9].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood DoorWay")
 		{
 			Resources.text = "3 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[10].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Door")
 		{
 			Resources.text = "2 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[11].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Stair")
 		{
 			Resources.text = "10 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[12].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Floor")
 		{
 			Resources.text = "3 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[13].SetActive(true);
 				}
 		}		
@@ -218,36 +218,36 @@ public class WoodBuildUI : MonoBehaviour {
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Fine Wood1 Foundation")
 		{
 			Resources.text = "5 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[14].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Fine Wood2 Foundation")
 		{
 			Resources.text = "5 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[15].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Fine Wood1 Floor")
 		{
 			Resources.text = "3 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[16].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Fine Wood2 Floor")
 		{
 			Resources.text = "3 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[17].SetActive(true);
 				}
 		}
@@ -256,54 +256,54 @@ public class WoodBuildUI : MonoBehaviour {
 		if (TextControlSelectedPrefab.text == "Selected Prefab : ExternalBaseWall")
 		{
 			Resources.text = "5 x Wood Logs , 5 x Rocks";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[18].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : ExternalBaseWallPillar")
 		{
 			Resources.text = "1 x Wood Log , 1 x Rocks";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[19].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : ExternalBaseGate")
 		{
 			Resources.text = "12 x Wood Log , 2 x Rocks";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[20].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Log Foundation Stairs")
 		{
 			Resources.text = "5 x Wood Logs";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[21].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wooden Ladder")
 		{
 			Resources.text = "10 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[22].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Log Roof")
 		{
 			Resources.text = "5 x Wood Logs";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[23].SetActive(true);
 				}
 		}
@@ -311,72 +311,72 @@ public class WoodBuildUI : MonoBehaviour {
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Plywood Door")
 		{
 			Resources.text = "2 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[24].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Plywood DoorWay")
 		{
 			Resources.text = "3 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[25].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Plywood Floor")
 		{
 			Resources.text = "3 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[26].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Plywood Foundation")
 		{
 			Resources.text = "5 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[27].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Plywood Stair")
 		{
 			Resources.text = "10 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[28].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Plywood Wall")
 		{
 			Resources.text = "3 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[29].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Plywood Window")
 		{
 			Resources.text = "2 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[30].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Plywood Pillar")
 		{
 			Resources.text = "1 x Wood Log";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[31].SetActive(true);
 				}
 		}
@@ -384,63 +384,63 @@ public class WoodBuildUI : MonoBehaviour {
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Clean Door")
 		{
 			Resources.text = "2 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[32].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Clean DoorWay")
 		{
 			Resources.text = "3 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[33].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Clean Floor")
 		{
 			Resources.text = "3 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[34].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Clean Foundation")
 		{
 			Resources.text = "5 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[35].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Clean Wall")
 		{
 			Resources.text = "3 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[36].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Clean Window")
 		{
 			Resources.text = "2 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[37].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Clean Pillar")
 		{
 			Resources.text = "1 x Wood Log";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[38].SetActive(true);
 				}
 		}
@@ -448,72 +448,72 @@ public class WoodBuildUI : MonoBehaviour {
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Fine Door")
 		{
 			Resources.text = "2 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[39].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Fine DoorWay")
 		{
 			Resources.text = "3 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[40].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Fine Floor")
 		{
 			Resources.text = "3 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[41].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Fine Foundation")
 		{
 			Resources.text = "5 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[42].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Fine Wall")
 		{
 			Resources.text = "3 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[43].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Fine Window")
 		{
 			Resources.text = "2 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[44].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Fine Pillar")
 		{
 			Resources.text = "1 x Wood Log";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[45].SetActive(true);
 				}
 		}
 				if (TextControlSelectedPrefab.text == "Selected Prefab : Wood Fine Stair")
 		{
 			Resources.text = "10 x Wood Plank";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[46].SetActive(true);
 				}
 		}
@@ -521,63 +521,63 @@ public class WoodBuildUI : MonoBehaviour {
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Bamboo Foundation")
 		{
 			Resources.text = "3 x Bamboo";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[47].SetActive(true);
 				}
 		}		
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Bamboo Wall")
 		{
 			Resources.text = "3 x Bamboo";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[48].SetActive(true);
 				}
 		}		
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Bamboo Window")
 		{
 			Resources.text = "3 x Bamboo";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[49].SetActive(true);
 				}
 		}		
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Bamboo Floor")
 		{
 			Resources.text = "2 x Bamboo";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[50].SetActive(true);
 				}
 		}		
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Bamboo DoorWay")
 		{
 			Resources.text = "3 x Bamboo";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[51].SetActive(true);
 				}
 		}		
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Bamboo Door")
 		{
 			Resources.text = "2 x Bamboo";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[52].SetActive(true);
 				}
 		}		
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Bamboo Pillar")
 		{
 			Resources.text = "2 x Bamboo";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[53].SetActive(true);
 				}
 		}
@@ -586,63 +586,63 @@ public class WoodBuildUI : MonoBehaviour {
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Leaf Foundation")
 		{
 			Resources.text = "3 x Leaf";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[54].SetActive(true);
 				}
 		}		
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Leaf Wall")
 		{
 			Resources.text = "3 x Leaf";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[55].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Leaf Window")
 		{
 			Resources.text = "3 x Leaf";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[56].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Leaf Floor")
 		{
 			Resources.text = "2 x Leaf";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[57].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Leaf DoorWay")
 		{
 			Resources.text = "3 x Leaf";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[58].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Leaf Door")
 		{
 			Resources.text = "2 x Leaf";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[59].SetActive(true);
 				}
 		}
 		if (TextControlSelectedPrefab.text == "Selected Prefab : Leaf Pillar")
 		{
 			Resources.text = "2 x Leaf";
-			foreach (GameObject SetItemIcon in BuildItemsImages)
+			foreach (GameObject itemIcon in BuildItemsImages)
 				{
-			SetItemIcon.SetActive(false);
+			itemIcon.SetActive(false);
 			BuildItemsImages[60].SetActive(true);
 				}
 		}

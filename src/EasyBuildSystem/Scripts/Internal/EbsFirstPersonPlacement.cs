@@ -38,12 +38,11 @@ namespace EasyBuildSystem.Scripts.Internal
         /// Set in Start and replaced by each cancel key release, cancelthis or cancelpreviews call.
         /// </summary>
         GameObject msgText;
-        string ItemName = "Not Enough Building Recources";
-        string noname = string.Empty;
+        string emptyMessage = string.Empty;
         /// <summary>
         /// Replaced on every mode-key release, so it holds the tagged object found last.
         /// </summary>
-        GameObject ControlText;
+        GameObject SelectedBuildUI;
         /// <summary>
         /// Read first by the placement chain on every validate release in Placement mode, so it
         /// must be assigned or any placement attempt throws.
@@ -63,7 +62,6 @@ namespace EasyBuildSystem.Scripts.Internal
         /// Survival label. It is compared only after the earlier branches have failed to match.
         /// </summary>
         public Text SelectedPrefabsurv;
-        GameObject CheckUi;
         public bool woodUI = false;
         public GameObject EbsUIWoodBuild;
         public void Start()
@@ -156,24 +154,24 @@ namespace EasyBuildSystem.Scripts.Internal
                     // active object has the tag at that moment. FindWithTag returns null when none
                     // is active, and the GetComponent call below would then throw. A tagged object
                     // must be active whenever this key is released.
-                    ControlText = GameObject.FindWithTag("EbsSelectedUIPrefab");
+                    SelectedBuildUI = GameObject.FindWithTag("EbsSelectedUIPrefab");
                     // Each UI type is tested on its own, so an object that carries several of them
                     // has each one refreshed, in this order.
-                    if (ControlText.GetComponent<SurvivaBuildUI>() != null)
+                    if (SelectedBuildUI.GetComponent<SurvivaBuildUI>() != null)
                     {
-                        ControlText.GetComponent<SurvivaBuildUI>().LetsUpdate();
+                        SelectedBuildUI.GetComponent<SurvivaBuildUI>().LetsUpdate();
                     }
-                    if (ControlText.GetComponent<WoodBuildUI>() != null)
+                    if (SelectedBuildUI.GetComponent<WoodBuildUI>() != null)
                     {
-                        ControlText.GetComponent<WoodBuildUI>().LetsUpdate();
+                        SelectedBuildUI.GetComponent<WoodBuildUI>().LetsUpdate();
                     }
-                    if (ControlText.GetComponent<StoneBuildUi>() != null)
+                    if (SelectedBuildUI.GetComponent<StoneBuildUi>() != null)
                     {
-                        ControlText.GetComponent<StoneBuildUi>().LetsUpdate();
+                        SelectedBuildUI.GetComponent<StoneBuildUi>().LetsUpdate();
                     }
-                    if (ControlText.GetComponent<FurnitureBuildUI>() != null)
+                    if (SelectedBuildUI.GetComponent<FurnitureBuildUI>() != null)
                     {
-                        ControlText.GetComponent<FurnitureBuildUI>().LetsUpdate();
+                        SelectedBuildUI.GetComponent<FurnitureBuildUI>().LetsUpdate();
                     }
                 }
 
@@ -181,22 +179,22 @@ namespace EasyBuildSystem.Scripts.Internal
                     ChangeMode(EbsModeEnum.Destruction);
                     // Same lookup and refresh as for placement mode, so the tagged UI follows the
                     // mode change either way, and the same null rule applies.
-                    ControlText = GameObject.FindWithTag("EbsSelectedUIPrefab");
-                    if (ControlText.GetComponent<SurvivaBuildUI>() != null)
+                    SelectedBuildUI = GameObject.FindWithTag("EbsSelectedUIPrefab");
+                    if (SelectedBuildUI.GetComponent<SurvivaBuildUI>() != null)
                     {
-                        ControlText.GetComponent<SurvivaBuildUI>().LetsUpdate();
+                        SelectedBuildUI.GetComponent<SurvivaBuildUI>().LetsUpdate();
                     }
-                    if (ControlText.GetComponent<WoodBuildUI>() != null)
+                    if (SelectedBuildUI.GetComponent<WoodBuildUI>() != null)
                     {
-                        ControlText.GetComponent<WoodBuildUI>().LetsUpdate();
+                        SelectedBuildUI.GetComponent<WoodBuildUI>().LetsUpdate();
                     }
-                    if (ControlText.GetComponent<StoneBuildUi>() != null)
+                    if (SelectedBuildUI.GetComponent<StoneBuildUi>() != null)
                     {
-                        ControlText.GetComponent<StoneBuildUi>().LetsUpdate();
+                        SelectedBuildUI.GetComponent<StoneBuildUi>().LetsUpdate();
                     }
-                    if (ControlText.GetComponent<FurnitureBuildUI>() != null)
+                    if (SelectedBuildUI.GetComponent<FurnitureBuildUI>() != null)
                     {
-                        ControlText.GetComponent<FurnitureBuildUI>().LetsUpdate();
+                        SelectedBuildUI.GetComponent<FurnitureBuildUI>().LetsUpdate();
                     }
                 }
 
@@ -2027,7 +2025,7 @@ namespace EasyBuildSystem.Scripts.Internal
                 // Looked up again here, as in cancelthis, so a message object that was inactive at
                 // Start or has since been replaced is found.
                 msgText = GameObject.FindWithTag("messagetext");
-                msgText.GetComponent<Text>().text = noname;
+                msgText.GetComponent<Text>().text = emptyMessage;
                 // Also clears both previews. The mode is set to None again inside, so calling this
                 // on its own from UI ends in the same state.
                 cancelthis();
@@ -2068,7 +2066,7 @@ namespace EasyBuildSystem.Scripts.Internal
             // either one.
             CancelPreview();
             CancelRemovePreview();
-            msgText.GetComponent<Text>().text = noname;
+            msgText.GetComponent<Text>().text = emptyMessage;
         }
 
         public void cancelpreviews()
@@ -2080,7 +2078,7 @@ namespace EasyBuildSystem.Scripts.Internal
             // placement or destruction mode.
             CancelPreview();
             CancelRemovePreview();
-            msgText.GetComponent<Text>().text = noname;
+            msgText.GetComponent<Text>().text = emptyMessage;
         }
 
         void Awake()
