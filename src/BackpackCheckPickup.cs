@@ -28,8 +28,6 @@ public class BackpackCheckPickup : MonoBehaviour {
 	public GameObject stoneaxe;
 	public GameObject pickaxe;
 
-	private GameObject GameCanvas;
-
 	private GameObject inventory;
 
 	// Use this for initialization
@@ -37,7 +35,6 @@ public class BackpackCheckPickup : MonoBehaviour {
 		// Objects tagged "UltimateInv" must exist when Start runs, because Start and TakeBackPack
 		// use inventory without a check.
 		inventory = GameObject.FindWithTag("UltimateInv");
-		GameCanvas = GameObject.FindWithTag("GameCanvas");
 
 		// A missing key reads as 0 and gets the starter kit. A value of 1 reloads the saved
 		// inventory. Any other value does neither.

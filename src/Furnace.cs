@@ -10,8 +10,6 @@ using UnityEngine.UI;
 public class Furnace : MonoBehaviour
 {
 
-    GameObject bin;
-
     [TextArea]
     public string MyTextArea;
 
@@ -124,9 +122,8 @@ public class Furnace : MonoBehaviour
         // Detached so the canvas keeps its own world position instead of moving with the furnace.
         FurnaceCanvas.transform.parent = null;
         FireWoodLitText.text = Mathf.Round(FireWoodLit) + "%";
-        // Requires scene objects named "MsgText" and tagged "DeadAnimals" at start.
+        // Requires a scene object named "MsgText" at start.
         msgText = GameObject.Find("MsgText").GetComponent<Text>();
-        bin = GameObject.FindWithTag("DeadAnimals");
 
     }
 

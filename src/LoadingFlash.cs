@@ -10,7 +10,6 @@ using AppAdvisory.Ads;
 /// </summary>
 public class LoadingFlash : MonoBehaviour {
 	
-	private GameObject loadingText;
     private int currentValue;
     private int maxValue = 12;
 	public int NOADS;

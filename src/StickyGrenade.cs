@@ -14,7 +14,6 @@ public class StickyGrenade : MonoBehaviour
     protected Rigidbody m_Rigidbody;
     protected vp_DamageHandler m_Handler;
     public GameObject c4;
-    private vp_Timer.Handle m_Timer = new vp_Timer.Handle();
     public string tagToStickTo = "Enemy";
     public string layerToStickTo = "Enemy";
 

@@ -9,11 +9,6 @@ public class vp_Timer
     public static void CancelAll()
     {
     }
-
-    /// <summary>A timer handle; src/ only constructs one.</summary>
-    public class Handle
-    {
-    }
 }
 
 public static class vp_TimeUtility

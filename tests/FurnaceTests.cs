@@ -8,7 +8,6 @@ public class FurnaceTests : World
     static Furnace Furnace()
     {
         Add<Text>("MsgText");
-        Make("Bin", "DeadAnimals");
         Furnace f = Add<Furnace>("Furnace");
         foreach (var field in typeof(Furnace).GetFields())
         {
