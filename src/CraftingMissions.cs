@@ -266,9 +266,9 @@ public class CraftingMissions : MonoBehaviour
 
 		// These lines show the raw progress first. The checks below overwrite the text with the
 		// capped value once the target is reached.
-		Collect20BambooText.text = (Collect20Bamboo + "/20").ToString ();
-		Search40TrashCansText.text = (Search40TrashCans + "/40").ToString ();
-		Kill50ZombiesText.text = (Kill50Zombies + "/50").ToString ();
+		Collect20BambooText.text = Collect20Bamboo + "/20";
+		Search40TrashCansText.text = Search40TrashCans + "/40";
+		Kill50ZombiesText.text = Kill50Zombies + "/50";
 
 		if (FindTheIsland == 2) {
 			CompleteTicks [0].SetActive (true);
@@ -312,14 +312,14 @@ public class CraftingMissions : MonoBehaviour
 		// The counters use ">=" here, so a total past the target still shows the tick and the capped label.
 		if (Collect20Bamboo >= 20) {
 			CompleteTicks [12].SetActive (true);
-			Collect20BambooText.text = ("20/20").ToString ();
+			Collect20BambooText.text = "20/20";
 		}
 		if (Collect20Leaf >= 20) {
 			CompleteTicks [13].SetActive (true);
-			Collect20LeafText.text = ("20/20").ToString ();
+			Collect20LeafText.text = "20/20";
 		}
 		if (TreasureCratesFound >= 14) {
-			TreasureCratesFoundText.text = ("14/14").ToString ();
+			TreasureCratesFoundText.text = "14/14";
 			CompleteTicks [14].SetActive (true);
 		}
 		if (FindRockyIsland == 2) {
@@ -365,11 +365,11 @@ public class CraftingMissions : MonoBehaviour
 			CompleteTicks [28].SetActive (true);
 		}
 		if (Search40TrashCans >= 40) {
-			Search40TrashCansText.text = ("40/40").ToString ();
+			Search40TrashCansText.text = "40/40";
 			CompleteTicks [29].SetActive (true);
 		}
 		if (Kill50Zombies >= 50) {
-			Kill50ZombiesText.text = ("50/50").ToString ();
+			Kill50ZombiesText.text = "50/50";
 			CompleteTicks [30].SetActive (true);
 		}
 
@@ -618,13 +618,13 @@ public class CraftingMissions : MonoBehaviour
 		Collect20Bamboo = PlayerPrefs.GetInt ("Collect20Bamboo");
 		Collect20Bamboo += bambootoadd;
 		PlayerPrefs.SetInt ("Collect20Bamboo", Collect20Bamboo);
-		Collect20BambooText.text = (Collect20Bamboo + "/20").ToString ();
+		Collect20BambooText.text = Collect20Bamboo + "/20";
 		// The reward branch runs only on the call where the total equals 20. Later calls push the
 		// total past 20 and take the ">=" branch, which only clamps the label, so the reward is
 		// not paid again.
 		if (Collect20Bamboo == 20) {
 			GamePaused = true;
-			Collect20BambooText.text = ("20/20").ToString ();
+			Collect20BambooText.text = "20/20";
 			PlayerPrefs.SetInt ("Collect20Bamboo", Collect20Bamboo);
 			MissionSucces [12].SetActive (true);
 			Coins = PlayerPrefs.GetInt(COINS, Coins);
@@ -635,7 +635,7 @@ public class CraftingMissions : MonoBehaviour
 			StartCoroutine(AdmobAdWait ());
 
 		} else if (Collect20Bamboo >= 20) {
-			Collect20BambooText.text = ("20/20").ToString ();
+			Collect20BambooText.text = "20/20";
 		}
 	}
 
@@ -650,10 +650,10 @@ public class CraftingMissions : MonoBehaviour
 		Collect20Leaf += leaftoadd;
 
 		PlayerPrefs.SetInt ("Collect20Leaf", Collect20Leaf);
-		Collect20LeafText.text = (Collect20Leaf + "/20").ToString ();
+		Collect20LeafText.text = Collect20Leaf + "/20";
 		if (Collect20Leaf == 20) {
 			GamePaused = true;
-			Collect20LeafText.text = ("20/20").ToString ();
+			Collect20LeafText.text = "20/20";
 			PlayerPrefs.SetInt ("Collect20Leaf", Collect20Leaf);
 			MissionSucces [13].SetActive (true);
 			Coins = PlayerPrefs.GetInt(COINS, Coins);
@@ -664,7 +664,7 @@ public class CraftingMissions : MonoBehaviour
 			StartCoroutine(AdmobAdWait ());
 
 		} else if (Collect20Leaf >= 20) {
-			Collect20LeafText.text = ("20/20").ToString ();
+			Collect20LeafText.text = "20/20";
 		}
 	}
 
@@ -680,13 +680,13 @@ public class CraftingMissions : MonoBehaviour
 		TreasureCratesFound = PlayerPrefs.GetInt ("TreasureCratesFound");
 		TreasureCratesFound += cratetoadd;
 		PlayerPrefs.SetInt ("TreasureCratesFound", TreasureCratesFound);
-		TreasureCratesFoundText.text = (TreasureCratesFound + "/14").ToString ();
+		TreasureCratesFoundText.text = TreasureCratesFound + "/14";
 		if (TreasureCratesFound == 14) {
 			GamePaused = true;
 			// Storing 15 instead of 14 marks the crate mission as paid. For example, 13 + 1 = 14
 			// pays 500 coins and saves 15. The next crate gives 16 and only shows "14/14".
 			TreasureCratesFound = 15;
-			TreasureCratesFoundText.text = ("14/14").ToString ();
+			TreasureCratesFoundText.text = "14/14";
 			PlayerPrefs.SetInt ("TreasureCratesFound", TreasureCratesFound);
 			MissionSucces [14].SetActive (true);
 			Coins = PlayerPrefs.GetInt(COINS, Coins);
@@ -697,7 +697,7 @@ public class CraftingMissions : MonoBehaviour
 			StartCoroutine(ChartboostAdWait ());
 
 		} else if (TreasureCratesFound >= 14) {
-			TreasureCratesFoundText.text = ("14/14").ToString ();
+			TreasureCratesFoundText.text = "14/14";
 		}
 	}
 
@@ -980,10 +980,10 @@ public class CraftingMissions : MonoBehaviour
 		Search40TrashCans = PlayerPrefs.GetInt ("Search40TrashCans");
 		Search40TrashCans += trashtoadd;
 		PlayerPrefs.SetInt ("Search40TrashCans", Search40TrashCans);
-		Search40TrashCansText.text = (Search40TrashCans + "/40").ToString ();
+		Search40TrashCansText.text = Search40TrashCans + "/40";
 		if (Search40TrashCans == 40) {
 			GamePaused = true;
-			Search40TrashCansText.text = ("40/40").ToString ();
+			Search40TrashCansText.text = "40/40";
 			PlayerPrefs.SetInt ("Search40TrashCans", Search40TrashCans);
 			MissionSucces [29].SetActive (true);
 			Coins = PlayerPrefs.GetInt(COINS, Coins);
@@ -993,7 +993,7 @@ public class CraftingMissions : MonoBehaviour
 			CompletedSound.Play ();
 			StartCoroutine(AdmobAdWait ());
 		} else if (Search40TrashCans >= 40) {
-			Search40TrashCansText.text = ("40/40").ToString ();
+			Search40TrashCansText.text = "40/40";
 		}
 	}
 	/// <summary>
@@ -1006,10 +1006,10 @@ public class CraftingMissions : MonoBehaviour
 		Kill50Zombies = PlayerPrefs.GetInt ("Kill50Zombies");
 		Kill50Zombies += ZombieKilltoadd;
 		PlayerPrefs.SetInt ("Kill50Zombies", Kill50Zombies);
-		Kill50ZombiesText.text = (Kill50Zombies + "/50").ToString ();
+		Kill50ZombiesText.text = Kill50Zombies + "/50";
 		if (Kill50Zombies == 50) {
 			GamePaused = true;
-			Kill50ZombiesText.text = ("50/50").ToString ();
+			Kill50ZombiesText.text = "50/50";
 			PlayerPrefs.SetInt ("Kill50Zombies", Kill50Zombies);
 			MissionSucces [30].SetActive (true);
 			Coins = PlayerPrefs.GetInt(COINS, Coins);
@@ -1019,7 +1019,7 @@ public class CraftingMissions : MonoBehaviour
 			CompletedSound.Play ();
 			StartCoroutine(AdmobAdWait ());
 		} else if (Kill50Zombies >= 50) {
-			Kill50ZombiesText.text = ("50/50").ToString ();
+			Kill50ZombiesText.text = "50/50";
 		}		
 	}
 }
