@@ -318,10 +318,10 @@ public class SpawnCompanion : MonoBehaviour
     /// </summary>
     public void StartCheck()
     {
-        StartCoroutine(Example());
+        StartCoroutine(CheckPetListAfterDelay());
     }
 
-    IEnumerator Example()
+    IEnumerator CheckPetListAfterDelay()
     {
         yield return new WaitForSeconds(2f);
         CheckPetList();
@@ -345,7 +345,7 @@ public class SpawnCompanion : MonoBehaviour
             PetsStayButton.SetActive(false);
             PetsFollowButton.SetActive(false);
         }
-        StopCoroutine(Example());
+        StopCoroutine(CheckPetListAfterDelay());
     }
 
     /// <summary>

@@ -92,7 +92,7 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
             // AirplaneDamage compares this value with 200.
             speed = AirPlane.GetComponent<Rigidbody>().velocity.magnitude * 3.6f;
             if (inPlane){
-                myFuelConvertor.GetComponent<FuelNeedle>().ShowNeedle(PlaneFuel,0,100);
+                myFuelConvertor.GetComponent<FuelNeedle>().ShowNeedle(PlaneFuel,0,maxPlaneFuel);
            }
             if (CF2Input.GetKeyDown(StartEngi) && inPlane)
             {
@@ -115,9 +115,9 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
                 
             }
 
-            if (PlaneFuel >= 100)
+            if (PlaneFuel >= maxPlaneFuel)
             {
-                PlaneFuel = 100;
+                PlaneFuel = maxPlaneFuel;
                 FuelInTank = true;
 
             }
