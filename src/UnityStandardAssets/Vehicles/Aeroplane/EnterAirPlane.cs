@@ -68,8 +68,8 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
 		}
 
         /// <summary>
-        /// Adds fuel and saves it at once. The amount is not clamped here, so above 100 the saved
-        /// value can exceed the cap until Update clamps it.
+        /// Adds fuel and saves it at once. The amount is not clamped here, so the saved value can
+        /// exceed maxPlaneFuel; Update clamps only the field.
         /// </summary>
         public void FuelFiller(int fuelToAdd)
         {
