@@ -35,7 +35,7 @@ namespace EasyBuildSystem.Scripts.Internal
 		public bool UseCreativeMode = true;
         GameObject UltimateInventoryPro;
         /// <summary>
-        /// Set in Start and replaced by each cancel key release, cancelthis or cancelpreviews call.
+        /// Looked up by each cancel key release, cancelthis or cancelpreviews call before it is written.
         /// </summary>
         GameObject msgText;
         string emptyMessage = string.Empty;
@@ -70,8 +70,6 @@ namespace EasyBuildSystem.Scripts.Internal
             // this tag at Start, every placement branch whose label matches throws when it reaches
             // GetComponent.
             UltimateInventoryPro = GameObject.FindWithTag("UltimateInv");
-            // FindWithTag only sees active objects; each cancel looks the message up again.
-            msgText = GameObject.FindWithTag("messagetext");
         }
         /// <summary>
         /// Calls PlacePrefab directly, with no count check and no deduction, unlike the validate
@@ -2022,8 +2020,8 @@ namespace EasyBuildSystem.Scripts.Internal
             if (CF2Input.GetKeyUp(CancelActionKey))
             {
                 ChangeMode(EbsModeEnum.None);
-                // Looked up again here, as in cancelthis, so a message object that was inactive at
-                // Start or has since been replaced is found.
+                // Looked up here, as in cancelthis, so a message object that was inactive at Start
+                // or has since been replaced is found.
                 msgText = GameObject.FindWithTag("messagetext");
                 msgText.GetComponent<Text>().text = emptyMessage;
                 // Also clears both previews. The mode is set to None again inside, so calling this
@@ -2056,8 +2054,8 @@ namespace EasyBuildSystem.Scripts.Internal
         }
         public void cancelthis()
         {
-            // Looked up again on each call instead of relying on Start, so it finds a message
-            // object that became active later. It must be active now, or the write below throws.
+            // Looked up on each call, so it finds a message object that became active later. It
+            // must be active now, or the write below throws.
             msgText = GameObject.FindWithTag("messagetext");
             // With the mode at None, a later validate neither places (every branch needs
             // Placement) nor removes (removal needs Destruction).
@@ -2071,7 +2069,7 @@ namespace EasyBuildSystem.Scripts.Internal
 
         public void cancelpreviews()
         {
-            // Looked up again on each call, as in cancelthis. It must be active now, or the write
+            // Looked up on each call, as in cancelthis. It must be active now, or the write
             // below throws.
             msgText = GameObject.FindWithTag("messagetext");
             // Unlike cancelthis, the mode is left unchanged, so stepping with the arrows keeps
